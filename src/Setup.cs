@@ -4,6 +4,7 @@ namespace Sky_UK_Channel_and_EPG_Grabber
    using System.Collections.Generic;
    using System.Drawing;
    using System.Runtime.CompilerServices;
+   using System.Threading;
    using System.Windows.Forms;
    using System.Xml.Schema;
    using TvControl;
@@ -146,6 +147,133 @@ namespace Sky_UK_Channel_and_EPG_Grabber
                this._CheckBox9.CheckedChanged += value2;
             }
          }
+      }
+
+      private delegate void AddLog1(string text);
+
+      private delegate void SetBool1(bool value);
+
+      private delegate void SetBool2(bool value);
+
+      private delegate void SetBool3(bool value);
+
+      private delegate void SetBool4(bool value);
+
+      private delegate void SetBool5(bool value);
+
+      private delegate void SetBool6(bool value);
+
+      private Label _Label9;
+
+      private NumericUpDown _NumericUpDown2;
+
+      private ListView _listViewStatus;
+
+      private ColumnHeader _columnHeader1;
+
+      private Button _Button1;
+
+      private CheckBox _CheckBox9;
+
+      private Settings Settings;
+
+      private Dictionary<int, Region> regions;
+
+      private AddLog1 Log1;
+
+      private SetBool1 Bool1;
+
+      private SetBool2 Bool2;
+
+      private SetBool3 Bool3;
+
+      private SetBool4 Bool4;
+
+      private SetBool5 Bool5;
+
+      private SetBool6 Bool6;
+
+      private SkyGrabber Grabber;
+
+      private void InitializeComponent()
+      {
+         this.CheckBox9 = new CheckBox { Text = "Grab EPG", Location = new Point(8, 8) };
+         this.Label9 = new Label { Text = "EPG grab time (seconds)", Location = new Point(8, 40), AutoSize = true };
+         this.NumericUpDown2 = new NumericUpDown { Location = new Point(160, 36) };
+         this.Button1 = new Button { Text = "Grab now", Location = new Point(8, 68), AutoSize = true };
+         this.columnHeader1 = new ColumnHeader { Text = "Status", Width = 380 };
+         this.listViewStatus = new ListView { View = View.Details, Columns = { this.columnHeader1 }, Location = new Point(8, 100), Size = new Size(400, 200) };
+         this.Controls.AddRange(new Control[] { this.CheckBox9, this.Label9, this.NumericUpDown2, this.Button1, this.listViewStatus });
+         this.Size = new Size(416, 308);
+      }
+
+      private void LoadSetting()
+      {
+         this.CheckBox9.Checked = this.Settings.GrabEpg;
+         this.NumericUpDown2.Value = this.Settings.GrabTime;
+      }
+
+      private void CheckBox9_CheckedChanged(object sender, EventArgs e)
+      {
+         this.Settings.GrabEpg = this.CheckBox9.Checked;
+         this.Settings.Save();
+      }
+
+      private void Button1_Click(object sender, EventArgs e)
+      {
+         this.Settings.GrabTime = this.NumericUpDown2.Value;
+         this.Settings.Save();
+         new Thread(this.Grab).Start();
+      }
+
+      private void Grab()
+      {
+         this.SetBools(false);
+         this.Grabber.Grab(this.Settings, text => this.Invoke(this.Log1, text));
+         this.SetBools(true);
+      }
+
+      private void SetBools(bool value)
+      {
+         foreach (Delegate setter in new Delegate[] { this.Bool1, this.Bool2, this.Bool3, this.Bool4, this.Bool5, this.Bool6 })
+         {
+            this.Invoke(setter, value);
+         }
+      }
+
+      private void AddLog(string text)
+      {
+         this.listViewStatus.Items.Add(text).EnsureVisible();
+      }
+
+      private void SetBool(bool value)
+      {
+         this.Button1.Enabled = value;
+      }
+
+      private void SetBool22(bool value)
+      {
+         this.CheckBox9.Enabled = value;
+      }
+
+      private void SetBool33(bool value)
+      {
+         this.NumericUpDown2.Enabled = value;
+      }
+
+      private void SetBool44(bool value)
+      {
+         this.Label9.Enabled = value;
+      }
+
+      private void SetBool55(bool value)
+      {
+         this.listViewStatus.Enabled = value;
+      }
+
+      private void SetBool66(bool value)
+      {
+         this.UseWaitCursor = !value;
       }
    }
 }
