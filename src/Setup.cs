@@ -26,12 +26,12 @@ namespace Sky_UK_Channel_and_EPG_Grabber
          // These delegates wrap the logging and flag setters, presumably so another thread can
          // marshal calls onto the UI thread through Invoke.
          this.Log1 = new Setup.AddLog1(this.AddLog);
-         this.Bool1 = new Setup.SetBool1(this.SetBool);
-         this.Bool2 = new Setup.SetBool2(this.SetBool22);
-         this.Bool3 = new Setup.SetBool3(this.SetBool33);
-         this.Bool4 = new Setup.SetBool4(this.SetBool44);
-         this.Bool5 = new Setup.SetBool5(this.SetBool55);
-         this.Bool6 = new Setup.SetBool6(this.SetBool66);
+         this.Bool1 = new Setup.SetBool1(this.SetButton1Enabled);
+         this.Bool2 = new Setup.SetBool2(this.SetCheckBox9Enabled);
+         this.Bool3 = new Setup.SetBool3(this.SetNumericUpDown2Enabled);
+         this.Bool4 = new Setup.SetBool4(this.SetLabel9Enabled);
+         this.Bool5 = new Setup.SetBool5(this.SetListViewStatusEnabled);
+         this.Bool6 = new Setup.SetBool6(this.SetDefaultCursor);
          this.regions = new Dictionary<int, Region>();
          this.Grabber = new SkyGrabber();
          this.InitializeComponent();
@@ -246,32 +246,32 @@ namespace Sky_UK_Channel_and_EPG_Grabber
          this.listViewStatus.Items.Add(text).EnsureVisible();
       }
 
-      private void SetBool(bool value)
+      private void SetButton1Enabled(bool value)
       {
          this.Button1.Enabled = value;
       }
 
-      private void SetBool22(bool value)
+      private void SetCheckBox9Enabled(bool value)
       {
          this.CheckBox9.Enabled = value;
       }
 
-      private void SetBool33(bool value)
+      private void SetNumericUpDown2Enabled(bool value)
       {
          this.NumericUpDown2.Enabled = value;
       }
 
-      private void SetBool44(bool value)
+      private void SetLabel9Enabled(bool value)
       {
          this.Label9.Enabled = value;
       }
 
-      private void SetBool55(bool value)
+      private void SetListViewStatusEnabled(bool value)
       {
          this.listViewStatus.Enabled = value;
       }
 
-      private void SetBool66(bool value)
+      private void SetDefaultCursor(bool value)
       {
          this.UseWaitCursor = !value;
       }
