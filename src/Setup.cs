@@ -109,16 +109,16 @@ namespace Sky_UK_Channel_and_EPG_Grabber
             // The handler is re-created on each set. Removing it still works because delegates for
             // the same target and method compare equal, so the old button is unhooked before the
             // new one is wired.
-            EventHandler value2 = new EventHandler(this.Button1_Click);
+            EventHandler handler = new EventHandler(this.Button1_Click);
             if (this._Button1 != null)
             {
-               this._Button1.Click -= value2;
+               this._Button1.Click -= handler;
             }
 
             this._Button1 = value;
             if (this._Button1 != null)
             {
-               this._Button1.Click += value2;
+               this._Button1.Click += handler;
             }
          }
       }
@@ -135,16 +135,16 @@ namespace Sky_UK_Channel_and_EPG_Grabber
          {
             // As with Button1, the old checkbox loses its CheckedChanged handler before the new
             // one gains it, so events never fire twice.
-            EventHandler value2 = new EventHandler(this.CheckBox9_CheckedChanged);
+            EventHandler handler = new EventHandler(this.CheckBox9_CheckedChanged);
             if (this._CheckBox9 != null)
             {
-               this._CheckBox9.CheckedChanged -= value2;
+               this._CheckBox9.CheckedChanged -= handler;
             }
 
             this._CheckBox9 = value;
             if (this._CheckBox9 != null)
             {
-               this._CheckBox9.CheckedChanged += value2;
+               this._CheckBox9.CheckedChanged += handler;
             }
          }
       }
