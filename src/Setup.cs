@@ -23,7 +23,7 @@ namespace Sky_UK_Channel_and_EPG_Grabber
       public Setup()
       {
          this.Settings = new Settings();
-         // These delegates wrap the logging and flag setters, presumably so another thread can
+         // These delegates wrap the logging and flag setters, so the grab thread can
          // marshal calls onto the UI thread through Invoke.
          this.Log1 = new Setup.AddLog1(this.AddLog);
          this.Bool1 = new Setup.SetBool1(this.SetButton1Enabled);
